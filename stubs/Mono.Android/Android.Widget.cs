@@ -38,7 +38,7 @@ namespace Android.Widget
         }
     }
 
-    public class ListView : View
+    public class ListView : ViewGroup
     {
         public BaseAdapter Adapter { get; set; }
 
