@@ -69,13 +69,7 @@ namespace Android.Views
         /// </summary>
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            View view = Build(XDocument.Load(ResourceLookup.LayoutPath(app, resource)).Root);
-            if (root != null && attachToRoot)
-            {
-                root.AddView(view);
-                return root;
-            }
-            return view;
+            return Build(XDocument.Load(ResourceLookup.LayoutPath(app, resource)).Root);
         }
 
         View Build(XElement element)
