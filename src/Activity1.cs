@@ -17,8 +17,8 @@ namespace PokerHandsDroid
 	{
 		HandAdapter listAdapter;
 		/// <summary>
-		/// This holds the hand last tapped in the list. HandActivity reads its LineThree when it
-		/// opens. It stays set after that screen closes.
+		/// This holds the hand last tapped in the list. Its LineThree goes to HandActivity in the
+		/// Intent. It stays set after that screen closes.
 		/// </summary>
 		public static ItemViewModel currentHand;
 
@@ -52,11 +52,11 @@ namespace PokerHandsDroid
             // The list is looked up again here rather than kept from OnCreate. Its adapter is the
             // HandAdapter assigned there.
             ListView list = FindViewById<ListView>(Resource.Id.list);
-            // The static field is how the chosen hand reaches HandActivity, so it must be set
-            // before StartActivity is called. Positions line up with the items list, so entry 0 is
-            // Royal Flush.
+            // The chosen hand's text reaches HandActivity in the Intent, so it survives the app being
+            // killed. Positions line up with the items list, so entry 0 is Royal Flush.
             currentHand = ((HandAdapter)list.Adapter).GetItemAtPosition(e.Position);
             Intent intent = new Intent(this.ApplicationContext, typeof(HandActivity));
+            intent.PutExtra("description", currentHand.LineThree);
             this.StartActivity(intent);
         }
 

@@ -16,9 +16,9 @@ namespace PokerHandsDroid
         public string description { get; set; }
         protected override void OnCreate(Bundle bundle)
         {
-            // This reads the static hand that Activity1 set just before starting this screen. It
-            // assumes a list tap always comes first, since no hand travels in the Intent.
-            description = Activity1.currentHand.LineThree;
+            // The tapped hand's text travels in the Intent, which the system hands back when it
+            // recreates this screen after killing the app, when no list tap has come first.
+            description = Intent.GetStringExtra("description");
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.HandDetails);
             TextView body = FindViewById<TextView>(Resource.Id.Message);

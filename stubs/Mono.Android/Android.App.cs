@@ -23,6 +23,11 @@ namespace Android.App
         /// </summary>
         public View ContentView { get; private set; }
 
+        /// <summary>
+        /// The intent that started this activity.
+        /// </summary>
+        public Intent Intent { get; set; }
+
         public LayoutInflater LayoutInflater
         {
             get { return new LayoutInflater(this); }

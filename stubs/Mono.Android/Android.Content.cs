@@ -37,6 +37,7 @@ namespace Android.Content
         {
             Activity activity = (Activity)Activator.CreateInstance(intent.ActivityType);
             activity.ApplicationContext = ApplicationContext;
+            activity.Intent = intent;
             ApplicationContext.activities.Add(activity);
             activity.OnCreate(null);
         }
@@ -50,5 +51,22 @@ namespace Android.Content
         }
 
         internal Type ActivityType { get; private set; }
+
+        readonly Dictionary<string, string> extras = new Dictionary<string, string>();
+
+        public void PutExtra(string name, string value)
+        {
+            extras[name] = value;
+        }
+
+        /// <summary>
+        /// The value put under that name, or null for none.
+        /// </summary>
+        public string GetStringExtra(string name)
+        {
+            string value;
+            extras.TryGetValue(name, out value);
+            return value;
+        }
     }
 }

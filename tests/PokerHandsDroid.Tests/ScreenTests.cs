@@ -69,6 +69,21 @@ namespace PokerHandsDroid.Tests
         }
 
         [Fact]
+        public void TheDetailsScreenRecreatedAfterTheAppIsKilledShowsTheTappedHand()
+        {
+            Launch().FindViewById<ListView>(Resource.Id.list).PerformItemClick(null, 3, 3);
+            Intent intent = Top().Intent;
+
+            // The system kills the app, so its static fields are lost, and recreates the details
+            // screen from the same Intent, with no list tap first.
+            Activity1.currentHand = null;
+            Context restarted = new Context();
+            restarted.StartActivity(intent);
+            TextView message = restarted.Activities[0].FindViewById<TextView>(Resource.Id.Message);
+            Assert.StartsWith("A full house, also known as a full boat,", message.Text);
+        }
+
+        [Fact]
         public void AboutButtonOpensTheAboutScreen()
         {
             Launch().FindViewById<Button>(Resource.Id.AboutButton).PerformClick();
